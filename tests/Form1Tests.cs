@@ -51,8 +51,7 @@ namespace SortPDF.Tests
         [Fact]
         public void CountWarnsOfAFolderWithoutPdfsAndOfAWrongPath()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
+            string folder = NewFolder();
             using (Form1 form = OpenForm(folder))
             {
                 Assert.Contains("There's no PDF!", Click(form, "GetThePDFPathBtn"));
@@ -65,8 +64,7 @@ namespace SortPDF.Tests
         [Fact]
         public void SortFilesAPdfByItsFirstPageOnly()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
+            string folder = NewFolder();
             MakePdf(Path.Combine(folder, "two.pdf"), 595, 842, 842, 1191);
             using (Form1 form = OpenForm(folder))
             {
@@ -79,8 +77,7 @@ namespace SortPDF.Tests
         [Fact]
         public void SortKeepsTheOriginalsWhenAPdfCannotBeRead()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
+            string folder = NewFolder();
             MakePdf(Path.Combine(folder, "a4.pdf"), 595, 842);
             File.WriteAllText(Path.Combine(folder, "broken.pdf"), "not a pdf");
             using (Form1 form = OpenForm(folder))
@@ -90,11 +87,15 @@ namespace SortPDF.Tests
             Assert.Equal(2, Directory.GetFiles(folder, "*.pdf").Length);
         }
 
+        private static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+        }
+
         //A folder of PDFs: A4 portrait and landscape, A3, A0 and one of no A size
         private static string PdfFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
+            string folder = NewFolder();
             MakePdf(Path.Combine(folder, "a4p.pdf"), 595, 842);
             MakePdf(Path.Combine(folder, "a4l.pdf"), 842, 595);
             MakePdf(Path.Combine(folder, "a3.pdf"), 842, 1191);
@@ -125,7 +126,7 @@ namespace SortPDF.Tests
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (open == form) continue;
                     FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
