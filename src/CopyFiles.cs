@@ -171,6 +171,8 @@ namespace SortPDF
                                 }
                             }
                         }
+                        //Close the reader and its file
+                        readCopyPdf.Close();
                     }
                 }
                 catch (Exception)
@@ -180,8 +182,8 @@ namespace SortPDF
                     throw;
                 }
             }
-            // Forcing a collection and waiting for finalizers lets the PdfReader objects, which
-            // are never closed here, release their file handles before the originals are deleted.
+            // Each PdfReader is closed above; forcing a collection and waiting for finalizers
+            // frees what is left of them before the originals are deleted.
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }

@@ -72,6 +72,8 @@ namespace SortPDF
                             //Add string valuePCopy to List<string> valueP just for info of folders
                             valueP.Add(valuePCopy);
                         }
+                        //Close the reader and its file
+                        readCopyPdf.Close();
                     }
                     //For each in string list valueP
                     foreach (string valueP2 in valueP)
