@@ -45,8 +45,10 @@ namespace SortPDF
                     throw;
                 }
             }
-            //Check if told text box is not null
-            if (pdfLocationTextBox.Text != null)
+            //Release the dialog's resources
+            openFolder.Dispose();
+            //Check if told text box is not empty
+            if (!string.IsNullOrEmpty(pdfLocationTextBox.Text))
             {
                 //Check existing the path
                 try
