@@ -40,11 +40,11 @@ namespace SortPDF
             foreach (FileInfo pdfOne in deletedRootDir.GetFiles("*.pdf"))
             {
                 // Each file is tried on its own, so one failure does not stop the rest; a file
-                // still locked by an open reader ends up here.
+                // still locked by another program ends up here.
                 try
                 {
-                    // This deletes the files by pattern, not by list, so a PDF that failed to copy
-                    // is deleted too.
+                    // This deletes the files by pattern, not by list; it is reached only when
+                    // CopyFiles copied every PDF, as a failed copy throws out of the click first.
                     pdfOne.Delete();
                 }
                 catch (Exception)

@@ -87,7 +87,7 @@ namespace SortPDF
         /// <summary>
         /// The order matters: folders must exist before copying, and deleting must come last, or
         /// originals are removed before they are copied. An empty path makes each step do nothing,
-        /// but a failed copy still lets the delete run.
+        /// and a failed copy throws out of CopyFiles before the delete runs.
         /// </summary>
         private void SortPDFs_Click(object sender, EventArgs e)
         {
