@@ -86,7 +86,7 @@ namespace SortPDF
                             try
                             {
                                 //Create  a new folder
-                                DirectoryInfo newFolder = Directory.CreateDirectory(DirectoryPath + "\\A0_1189x841");
+                                Directory.CreateDirectory(DirectoryPath + "\\A0_1189x841");
                             }
                             catch (Exception)
                             {
@@ -101,7 +101,7 @@ namespace SortPDF
                             try
                             {
                                 //Create  a new folder
-                                DirectoryInfo newFolder = Directory.CreateDirectory(DirectoryPath + "\\A1_841x594");
+                                Directory.CreateDirectory(DirectoryPath + "\\A1_841x594");
                             }
                             catch (Exception)
                             {
@@ -116,7 +116,7 @@ namespace SortPDF
                             try
                             {
                                 //Create  a new folder
-                                DirectoryInfo newFolder = Directory.CreateDirectory(DirectoryPath + "\\A2_594x420");
+                                Directory.CreateDirectory(DirectoryPath + "\\A2_594x420");
                             }
                             catch (Exception)
                             {
@@ -131,7 +131,7 @@ namespace SortPDF
                             try
                             {
                                 //Create  a new folder
-                                DirectoryInfo newFolder = Directory.CreateDirectory(DirectoryPath + "\\A3_420x297");
+                                Directory.CreateDirectory(DirectoryPath + "\\A3_420x297");
                             }
                             catch (Exception)
                             {
@@ -146,7 +146,7 @@ namespace SortPDF
                             try
                             {
                                 //Create  a new folder
-                                DirectoryInfo newFolder = Directory.CreateDirectory(DirectoryPath + "\\A4_297x210");
+                                Directory.CreateDirectory(DirectoryPath + "\\A4_297x210");
                             }
                             catch (Exception)
                             {
@@ -162,7 +162,7 @@ namespace SortPDF
                             try
                             {
                                 //Create a new folder (every folder name = pdf size)
-                                DirectoryInfo newFolder = Directory.CreateDirectory(DirectoryPath + "\\" + valueP2);
+                                Directory.CreateDirectory(DirectoryPath + "\\" + valueP2);
                             }
                             catch (Exception)
                             {

@@ -92,11 +92,11 @@ namespace SortPDF
         private void SortPDFs_Click(object sender, EventArgs e)
         {
             //New instance of path for class CreateFolder
-            CreateFolder cf = new CreateFolder(pdfLocationTextBox.Text);
+            new CreateFolder(pdfLocationTextBox.Text);
             //New instance of path for class CopyFiles
-            CopyFiles cp = new CopyFiles(pdfLocationTextBox.Text);
+            new CopyFiles(pdfLocationTextBox.Text);
             //New instance of path for class DeleteFiles
-            DeleteFiles df = new DeleteFiles(pdfLocationTextBox.Text);
+            new DeleteFiles(pdfLocationTextBox.Text);
         }
     }
 }
