@@ -50,7 +50,7 @@ namespace SortPDF
                 catch (Exception)
                 {
                     // One message box appears per file that fails to delete.
-                    MessageBox.Show("Delete Failed: " + pdfOne.Name.ToString());
+                    MessageBox.Show("Delete Failed: " + pdfOne.Name);
                 }
             }
         }

@@ -35,8 +35,8 @@ namespace SortPDF
                 // stays.
                 try
                 {
-                    //Set selectedPath.toString to the path textbox and disable the textbox
-                    pdfLocationTextBox.Text = openFolder.SelectedPath.ToString();
+                    //Set selectedPath to the path textbox and disable the textbox
+                    pdfLocationTextBox.Text = openFolder.SelectedPath;
                     pdfLocationTextBox.Enabled = false;
                 }
                 catch (Exception)
